@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class _Audioset : MonoBehaviour
+{
+    public _Audioset()
+    {
+        
+    }
+    private void Start()
+    {
+        
+    }
+    private void Update()
+    {
+        
+    }
+}

@@ -1,0 +1,113 @@
+using System;
+using UnityEngine;
+
+public class _Terminationmenu : MonoBehaviour
+{
+    private static bool _Ishow=false;
+
+    public _Terminationmenu()
+    {
+        
+    }
+
+    public void _Restart()
+    {
+        _restartA();
+    }
+
+    private void _restartA()
+    {
+        if(GUILayout.Button("重新开始", GUILayout.Width(200), GUILayout.Height(25)))
+        {
+            Time.timeScale = 1;
+            _Initialization init = new _Initialization();
+            init._intiA();
+        }
+    }
+
+    public void _Quit()
+    {
+        _quitA();
+    }
+
+    private void _quitA()
+    {
+        if(GUILayout.Button("退出游戏", GUILayout.Width(200), GUILayout.Height(25)))
+        {
+            Application.Quit();
+            
+            
+        }
+    }
+
+    public void _ViewscoresAA()
+    {
+        if (GUILayout.Button("查看分数", GUILayout.Width(200), GUILayout.Height(25)))
+        {
+
+            _Ishow = true;
+
+
+        }
+        if (_Ishow)
+        {
+            _Viewscores(Screen.width, Screen.height, 300, 200);
+        }
+    }
+
+    public void _Viewscores(float _width, float _ht, float _vWidth, float _vHeight)
+    {
+        Rect _rect = new Rect((_width - _vWidth)/2, (_ht - _vHeight)/2, _vWidth, _vHeight);
+
+        GUI.Window(0, _rect, VscoresWindow, "查看分数");
+
+    }
+
+    private void VscoresWindow(int windID)
+    {
+        _FileOperations Fread = new _FileOperations();
+        System.Collections.ArrayList iss = Fread._Read(Application.persistentDataPath, "用户得分");
+        System.Collections.ArrayList arr = new System.Collections.ArrayList();
+
+        string temp = string.Empty;
+
+        foreach (string i in iss)
+        {
+            arr.Add(i);//遍历集合将结果发哦入数组
+
+        }
+
+        for (int i = 0; i < arr.Count; i++)
+        {
+            for (int j = 0; j < arr.Count; j++)
+            {
+                if (Convert.ToInt32(arr[i]) > Convert.ToInt32(arr[j]))
+                {
+                    temp = arr[i].ToString();
+                    arr[i] = arr[j];
+                    arr[j] = temp;
+
+                } 
+            }
+        }
+
+        GUILayout.BeginArea(new Rect(30, 20, 300, 150));
+        foreach (string i in arr)
+        {
+            GUILayout.Space(0);
+            GUILayout.BeginVertical();
+            GUILayout.Label(i);
+            GUILayout.EndVertical();
+        }
+
+        GUILayout.EndArea();
+
+        GUILayout.BeginArea(new Rect(240, 170, 50, 50));
+
+        if (GUILayout.Button("关闭"))
+        {
+            _Ishow = false;
+        }
+        GUILayout.EndArea();
+    }
+}
