@@ -1,0 +1,52 @@
+// Stand-in for the Unity engine: time, input, screen, application and log, only the members the game's scripts call.
+namespace UnityEngine
+{
+    public static class Time
+    {
+        public static float deltaTime;
+        public static float time;
+        public static float timeScale = 1;
+    }
+
+    public static class Input
+    {
+        public static Vector3 mousePosition;
+        internal static bool _down;
+
+        public static bool GetMouseButtonDown(int button)
+        {
+            return button == 0 && _down;
+        }
+    }
+
+    public static class Screen
+    {
+        public static int width = 1280;
+        public static int height = 720;
+    }
+
+    public static class Application
+    {
+        public static string persistentDataPath = ".";
+        public static int loadedLevel;
+        internal static int _pendingLevel = -1;
+
+        public static void LoadLevel(int index)
+        {
+            _pendingLevel = index;
+        }
+
+        public static void Quit()
+        {
+            Host.Quit = true;
+        }
+    }
+
+    public static class Debug
+    {
+        public static void Log(object message)
+        {
+            System.Console.WriteLine(message);
+        }
+    }
+}
