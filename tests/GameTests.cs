@@ -115,7 +115,7 @@ public class GameTests
     {
         Play("press 开始游戏", "press yinshen");
         float least = 10;
-        while (At("ArmyOne").x <= least && Time.timeScale == 1)
+        for (int frame = 0; frame < 900 && At("ArmyOne").x <= least; frame++)
         {
             least = At("ArmyOne").x;
             Host.Frame();
