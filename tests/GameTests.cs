@@ -179,6 +179,13 @@ public class GameTests
     }
 
     [Fact]
+    public void AnEnemyThatComesInWhileTheBombLastsBlowsUpToo()
+    {
+        Play("press 开始游戏", "press yinshen", "wait 7.7", "press bomp", "wait 1.5");
+        Assert.Equal("explosion", Material("Enemy(Clone)"));
+    }
+
+    [Fact]
     public void AHitDuringABombDoesNotEndTheGame()
     {
         Play("press 开始游戏");

@@ -19,10 +19,18 @@ namespace UnityEngine
         }
     }
 
+    // As in Unity, the screen's size may not be asked for while a component is constructed.
     public static class Screen
     {
-        public static int width = 1280;
-        public static int height = 720;
+        public static int width
+        {
+            get { return Host._constructing ? throw new System.InvalidOperationException("Screen.width is not allowed in a constructor or field initializer; call it in Awake or Start") : 1280; }
+        }
+
+        public static int height
+        {
+            get { return Host._constructing ? throw new System.InvalidOperationException("Screen.height is not allowed in a constructor or field initializer; call it in Awake or Start") : 720; }
+        }
     }
 
     public static class Application

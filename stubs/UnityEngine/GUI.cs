@@ -1,9 +1,23 @@
-// Stand-in for the Unity engine: immediate-mode GUI that records what is drawn and answers a pressed button once.
+// Stand-in for the Unity engine: immediate-mode GUI that records what is drawn and answers a pressed button once,
+// in the mouse-up event.
 namespace UnityEngine
 {
     public enum ScaleMode
     {
         StretchToFill
+    }
+
+    public enum EventType
+    {
+        MouseUp,
+        Repaint,
+        Layout
+    }
+
+    public class Event
+    {
+        public static Event current = new Event();
+        public EventType type;
     }
 
     public class GUILayoutOption
@@ -20,7 +34,7 @@ namespace UnityEngine
         public static bool Button(Rect position, string text)
         {
             Host.Drawn.Add("[" + text + "]");
-            if (Host.Pressed != text)
+            if (Event.current.type != EventType.MouseUp || Host.Pressed != text)
             {
                 return false;
             }

@@ -15,6 +15,7 @@ namespace UnityEngine
         public static List<string> Sounds = new List<string>();
         public static bool Quit;
         internal static string Pressed;
+        internal static bool _constructing;
         internal static List<KeyValuePair<GameObject, float>> Destroys = new List<KeyValuePair<GameObject, float>>();
         private static HashSet<Tuple<Collider, Collider>> _touching = new HashSet<Tuple<Collider, Collider>>();
 
@@ -41,8 +42,16 @@ namespace UnityEngine
             Triggers();
             Send("Update");
             Send("LateUpdate");
-            Drawn.Clear();
-            Send("OnGUI");
+            // As in Unity, OnGUI runs once for each event of the frame: layout, a pressed button's mouse-up, repaint.
+            foreach (EventType type in new[] { EventType.Layout, EventType.MouseUp, EventType.Repaint })
+            {
+                if (type != EventType.MouseUp || Pressed != null)
+                {
+                    Event.current.type = type;
+                    Drawn.Clear();
+                    Send("OnGUI");
+                }
+            }
             Objects.RemoveAll(o => Destroys.Exists(d => d.Key == o && d.Value <= Time.time));
             Destroys.RemoveAll(d => d.Value <= Time.time);
             if (Application._pendingLevel >= 0)

@@ -61,7 +61,9 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component, new()
         {
+            Host._constructing = true;
             T component = new T();
+            Host._constructing = false;
             component.gameObject = this;
             components.Add(component);
             return component;

@@ -3,10 +3,12 @@ using UnityEngine;
 public class GUsihiying : MonoBehaviour {
 
     public GameObject _backgroud;
-    private float horizRtio = Screen.width * 0.00125f;
-    private float verRatio = Screen.height * 0.0018f;
+    private float horizRtio;
+    private float verRatio;
 	// Use this for initialization
 	void Start () {
+        horizRtio = Screen.width * 0.00125f;
+        verRatio = Screen.height * 0.0018f;
         _backgroud.transform.localScale = new Vector3(horizRtio * 18, verRatio * 13, 0.11f);
 	}
 	

@@ -9,7 +9,7 @@ public class _ButtonMouseEvent
     }
     public bool _moveInto(Rect _rect, Camera _camera)
     {
-        Vector3 posi = _camera.WorldToScreenPoint(Input.mousePosition);
+        Vector3 posi = Input.mousePosition;
         if(posi.x > _rect.x && posi.x < _rect.x + _rect.width && posi.y > _rect.y && posi.y < _rect.y + _rect.height)
         {
             _show = false;

@@ -49,7 +49,7 @@ public class _StealthUI : MonoBehaviour
         }
         GUI.Label(new Rect(Screen.width *0.6f +46f , 15, 30, 30), "X" + _stealthnumber);
         
-        if (_isStealth)
+        if (_isStealth && Event.current.type == EventType.Repaint)
         {
 		
             _stealthtime += Time.deltaTime;

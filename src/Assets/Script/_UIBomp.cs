@@ -70,7 +70,7 @@ public class _UIBomp : MonoBehaviour
         }
         GUI.Label(new Rect(Screen.width *0.3f +46f , 15, 30, 30), "X" + _bompnumber);
 
-        if (_isbomp)
+        if (_isbomp && Event.current.type == EventType.Repaint)
         {
             _ishiden += Time.deltaTime;
 
