@@ -78,7 +78,7 @@ public static class Program
         camera.AddComponent<UIA>();
         GameObject background = Make("Background");
         background.AddComponent<Renderer>().material = new Material { name = "background" };
-        background.AddComponent<GUsihiying>()._backgroud = background;
+        background.AddComponent<GUIshiying>()._backgroud = background;
         UI ui = Make("UI").AddComponent<UI>();
         ui._guiskin = _skin;
         ui._game = background;
