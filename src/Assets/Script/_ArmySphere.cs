@@ -37,8 +37,8 @@ public class _ArmySphere : MonoBehaviour
         Vector3 _DirectionNormalDown = new Vector3(-0.8f * Time.deltaTime, -0.8f * Mathf.Abs(Mathf.Tan(_Angle)) * Time.deltaTime, 0);
         _DirectionNormalDown.Normalize();
 
-        Vector3 _DirectionNomalUp = new Vector3(-0.8f * Time.deltaTime, 0.8f * Mathf.Abs(Mathf.Tan(_Angle)) * Time.deltaTime, 0);
-        _DirectionNomalUp.Normalize();
+        Vector3 _DirectionNormalUp = new Vector3(-0.8f * Time.deltaTime, 0.8f * Mathf.Abs(Mathf.Tan(_Angle)) * Time.deltaTime, 0);
+        _DirectionNormalUp.Normalize();
 
         if(transform.position.y > _Lead.transform.position.y)
         {
@@ -46,7 +46,7 @@ public class _ArmySphere : MonoBehaviour
         }
         if(transform.position.y < _Lead.transform.position.y)
         {
-            transform.Translate((0.03f + level * 0.0002f) * _DirectionNomalUp);
+            transform.Translate((0.03f + level * 0.0002f) * _DirectionNormalUp);
         }
 
         if(transform.position.x <= -8)

@@ -48,12 +48,12 @@ public class _GamestatusController : MonoBehaviour
         else
         {
             _time ++;
-            _SCOREING();
+            _SaveScore();
         }
         
     }
 
-    private void _SCOREING()
+    private void _SaveScore()
     {
         GameObject game = GameObject.Find("Score");
         _Scoringpeople sco = game.transform.GetComponent<_Scoringpeople>();

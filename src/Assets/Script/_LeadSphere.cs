@@ -34,7 +34,7 @@ public class _LeadSphere : MonoBehaviour
 	private void Update ()
     {
         _Move();
-        stealstatu();
+        stealthstatus();
         
         screen();
 
@@ -120,7 +120,7 @@ public class _LeadSphere : MonoBehaviour
         Debug.Log(_mousetow.x);
     }
 
-    private void stealstatu()
+    private void stealthstatus()
     {
 	
        

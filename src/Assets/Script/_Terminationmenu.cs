@@ -12,25 +12,25 @@ public class _Terminationmenu : MonoBehaviour
 
     public void _Restart()
     {
-        _restartA();
+        _restartButton();
     }
 
-    private void _restartA()
+    private void _restartButton()
     {
         if(GUILayout.Button("重新开始", GUILayout.Width(200), GUILayout.Height(25)))
         {
             Time.timeScale = 1;
             _Initialization init = new _Initialization();
-            init._intiA();
+            init._reload();
         }
     }
 
     public void _Quit()
     {
-        _quitA();
+        _quitButton();
     }
 
-    private void _quitA()
+    private void _quitButton()
     {
         if(GUILayout.Button("退出游戏", GUILayout.Width(200), GUILayout.Height(25)))
         {
@@ -40,7 +40,7 @@ public class _Terminationmenu : MonoBehaviour
         }
     }
 
-    public void _ViewscoresAA()
+    public void _ViewscoresButton()
     {
         if (GUILayout.Button("查看分数", GUILayout.Width(200), GUILayout.Height(25)))
         {
@@ -63,7 +63,7 @@ public class _Terminationmenu : MonoBehaviour
 
     }
 
-    private void VscoresWindow(int windID)
+    private void VscoresWindow(int windowID)
     {
         _FileOperations Fread = new _FileOperations();
         System.Collections.ArrayList iss = Fread._Read(Application.persistentDataPath, "用户得分");

@@ -6,7 +6,7 @@ public class _UI : MonoBehaviour
     private bool _Ishow = false;
 
     private float _width;
-    private float _heght;
+    private float _height;
 
     private float _vWidth = 200, _vHeight = 120;
     public bool _Wrun
@@ -35,7 +35,7 @@ public class _UI : MonoBehaviour
     public Texture _bottom;
 
     private GameObject _gamescore;
-	private int _gamestutas;
+	private int _statusTime;
     public GUISkin _guiskin;
     
     public Texture2D _starture;
@@ -45,7 +45,7 @@ public class _UI : MonoBehaviour
     {
         
         _width = Screen.width;
-        _heght = Screen.height;
+        _height = Screen.height;
         
         _gamescore = new GameObject();
         _ter = _gamescore.AddComponent<_Terminationmenu>();
@@ -73,21 +73,21 @@ public class _UI : MonoBehaviour
 
         if (_steaui._IsStealth)
         {
-			 _gamestutas = 0;
+			 _statusTime = 0;
 		}
         else
         {
-			_gamestutas = gamestatus._StatusTime;
+			_statusTime = gamestatus._StatusTime;
 		}
 
-		if (_gamestutas >= 1)
+		if (_statusTime >= 1)
         {
-            GUILayout.BeginArea(new Rect((_width - _vWidth) / 2, (_heght - _vHeight) / 2, _vWidth, _vHeight));
+            GUILayout.BeginArea(new Rect((_width - _vWidth) / 2, (_height - _vHeight) / 2, _vWidth, _vHeight));
             GUILayout.BeginVertical();
             GUILayout.Label("你已经挂了");
             _ter._Restart();
             _ter._Quit();
-            _ter._ViewscoresAA();
+            _ter._ViewscoresButton();
             
             GUILayout.EndVertical();
             GUILayout.EndArea();
@@ -117,7 +117,7 @@ public class _UI : MonoBehaviour
 			if (_Ishow)
 			{
 				
-				GUILayout.BeginArea(new Rect((_width - _vWidth)/2, (_heght - _vHeight)/2, _vWidth, _vHeight));
+				GUILayout.BeginArea(new Rect((_width - _vWidth)/2, (_height - _vHeight)/2, _vWidth, _vHeight));
 				GUILayout.BeginVertical();
 				if (GUILayout.Button("开始游戏", GUILayout.Width(200), GUILayout.Height(25)))
 				{
@@ -127,7 +127,7 @@ public class _UI : MonoBehaviour
 				}
 				_ter._Restart();
 				_ter._Quit();
-				_ter._ViewscoresAA();
+				_ter._ViewscoresButton();
 
 				GUILayout.EndVertical();
 				GUILayout.EndArea();

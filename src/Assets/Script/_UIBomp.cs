@@ -28,7 +28,7 @@ public class _UIBomp : MonoBehaviour
         }
     }
 
-    private float _ishiden = 0;
+    private float _bomptime = 0;
 
     private void Start()
     {
@@ -72,13 +72,13 @@ public class _UIBomp : MonoBehaviour
 
         if (_isbomp && Event.current.type == EventType.Repaint)
         {
-            _ishiden += Time.deltaTime;
+            _bomptime += Time.deltaTime;
 
-            if (_ishiden > 1.8f)
+            if (_bomptime > 1.8f)
             {
 
                 _isbomp = false;
-                _ishiden = 0;
+                _bomptime = 0;
             }
         }
 
