@@ -13,7 +13,6 @@ public class _Scoringpeople : MonoBehaviour
 	
         GameObject game = GameObject.Find("WallLeft");
         _WallLeftSco sco = game.transform.GetComponent<_WallLeftSco>();
-		int score =sco._TimesWleft;	
-        return score;
+        return sco._TimesWleft;
     }
 }

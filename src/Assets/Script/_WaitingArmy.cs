@@ -23,7 +23,6 @@ public class _WaitingArmy : MonoBehaviour
                 _timer = 9;
             }
             Transform _enem = (Transform)Instantiate(_enemy, _posi, Quaternion.identity);
-            _ArmySphere _enemyy = _enem.GetComponent<_ArmySphere>();
             _enem.GetComponent<_ArmySphere>().enabled = true;
         }
     }
