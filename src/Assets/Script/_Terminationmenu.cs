@@ -66,12 +66,12 @@ public class _Terminationmenu : MonoBehaviour
     private void VscoresWindow(int windowID)
     {
         _FileOperations Fread = new _FileOperations();
-        System.Collections.ArrayList iss = Fread._Read(Application.persistentDataPath, "用户得分");
+        System.Collections.ArrayList scores = Fread._Read(Application.persistentDataPath, "用户得分");
         System.Collections.ArrayList arr = new System.Collections.ArrayList();
 
         string temp = string.Empty;
 
-        foreach (string i in iss)
+        foreach (string i in scores)
         {
             arr.Add(i);//遍历集合将结果发哦入数组
 
